@@ -38,6 +38,7 @@ namespace UnityEngine
 			foreach (string message in new[] { "Start", "Update" })
 				foreach (GameObject made in inFrame)
 					foreach (Behaviour part in made.components.OfType<Behaviour>().ToArray())
+						// Start for a part not started yet, Update for one that has started.
 						if (part.enabled && made.activeInHierarchy && part.started == (message == "Update"))
 						{
 							part.started = true;
