@@ -10,9 +10,7 @@ public class Program
 {
 	public static void Main()
 	{
-		AddLevels();
-		Application.LoadLevel("intro");
-		Application.RunFrame();
+		Load("intro");
 		Console.WriteLine(Show());
 		string line;
 		while ((line = Console.ReadLine()) != null)
@@ -58,8 +56,16 @@ public class Program
 		return screen;
 	}
 
+	// Gives the stand-in the level builders and loads the level, in one frame.
+	public static void Load(string levelName)
+	{
+		AddLevels();
+		Application.LoadLevel(levelName);
+		Application.RunFrame();
+	}
+
 	// A builder for each level, as its scene would hold it.
-	public static void AddLevels()
+	static void AddLevels()
 	{
 		Application.levels["intro"] = () => Make("intro", 0, 0, 0).AddComponent<LOAD>();
 		Application.levels["start"] = () =>

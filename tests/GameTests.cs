@@ -5,17 +5,10 @@ using Xunit;
 // The jobs of a game, through the levels that the program builds and its typed commands.
 public class GameTests
 {
-	static void Load(string levelName)
-	{
-		Program.AddLevels();
-		Application.LoadLevel(levelName);
-		Application.RunFrame();
-	}
-
 	// The game with its wheel held still, once throws are let through.
 	static level StillGame()
 	{
-		Load("game");
+		Program.Load("game");
 		level game = Object.FindObjectsOfType<level>()[0];
 		game._speedTarget = 0;
 		game._speedIncrement = 0;
@@ -33,7 +26,7 @@ public class GameTests
 	[Fact]
 	public void IntroOpensStartWhereOnlyALateTapOpensGame()
 	{
-		Load("intro");
+		Program.Load("intro");
 		Program.Command("wait 0.05");
 		Assert.Equal("start", Program.Show());
 		Program.Command("click 240 400");
@@ -159,7 +152,7 @@ public class GameTests
 	[Fact]
 	public void NoTriesLeftEndsWithTheScoreAndATapStartsOverWithOneMusic()
 	{
-		Load("start");
+		Program.Load("start");
 		Program.Command("wait 1.1");
 		GameObject music = GameObject.FindGameObjectsWithTag("Music").Single();
 		Program.Command("click 240 400");

@@ -10,8 +10,7 @@ public class PartsTests
 	// Clears the level, then makes an object with the part.
 	static T Make<T>() where T : Component, new()
 	{
-		Application.LoadLevel("none");
-		Application.RunFrame();
+		Program.Load("none");
 		return new GameObject("made").AddComponent<T>();
 	}
 

@@ -105,7 +105,7 @@ namespace UnityEngine
 		{
 			float dot = from.x * to.x + from.y * to.y + from.z * to.z + from.w * to.w;
 			float sign = dot < 0 ? -1 : 1;
-			float half = Mathf.Acos(dot * sign > 1 ? 1 : dot * sign);
+			float half = Mathf.Acos(dot * sign);
 			if (half < 0.00001f || maxDegreesDelta >= half * 2 * Mathf.Rad2Deg)
 				return to;
 			float t = maxDegreesDelta / (half * 2 * Mathf.Rad2Deg);
