@@ -14,13 +14,9 @@ public class zoomIn : UnityEngine.MonoBehaviour
         // Moves 20% of the remaining gap per frame, so the camera approaches the target
         // exponentially and never quite reaches it; e.g. x 10, target 0 gives 8, then 6.4.
         var x = _thisTransform.position.x - (_thisTransform.position.x - _zoomTarget.position.x) * 0.2f;
-        var newPos = _thisTransform.position;
-        newPos = new UnityEngine.Vector3(x, newPos.y, newPos.z);
-        _thisTransform.position = newPos;
+        _thisTransform.position = new UnityEngine.Vector3(x, _thisTransform.position.y, _thisTransform.position.z);
         var y = _thisTransform.position.y - (_thisTransform.position.y - _zoomTarget.position.y) * 0.2f;
-        var newPos2 = _thisTransform.position;
-        newPos2 = new UnityEngine.Vector3(newPos2.x, y, newPos2.z);
-        _thisTransform.position = newPos2;
+        _thisTransform.position = new UnityEngine.Vector3(_thisTransform.position.x, y, _thisTransform.position.z);
         // Eases zoom 5% per frame toward _zoomSize; size 5 becomes 4.753.
         GetComponent<UnityEngine.Camera>().orthographicSize = GetComponent<UnityEngine.Camera>().orthographicSize - (GetComponent<UnityEngine.Camera>().orthographicSize - _zoomSize) * 0.05f;
     }
