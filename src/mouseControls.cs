@@ -6,7 +6,7 @@ public class mouseControls : MonoBehaviour {
 	public Transform _dart;
 	public float _delay = 0.5f;
 	internal float _delayCount;
-	Vector3 _targetPos = new Vector3(0,0,0);
+	Vector3 _targetPos = Vector3.zero;
 	
 	// Use this for initialization
 	void Start () {

@@ -19,7 +19,7 @@ public class PartsTests
 	{
 		fall falling = Make<fall>();
 		Program.Command("wait 2.9");
-		Assert.NotEqual(new Vector3(0, 0, 0), falling.transform.position);
+		Assert.NotEqual(Vector3.zero, falling.transform.position);
 		Assert.Single(Object.FindObjectsOfType<fall>());
 		Program.Command("wait 0.15");
 		Assert.Empty(Object.FindObjectsOfType<fall>());
