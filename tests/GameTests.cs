@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The jobs of a game, through the levels that the program builds and its typed commands.
+// A game as it is played, through the levels that the program builds and its typed commands.
 public class GameTests
 {
 	// The game with its wheel held still, once throws are let through.

@@ -4,7 +4,7 @@ using Xunit;
 // The engine stand-in is static state: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// The jobs that need no level, in stand-in frames.
+// The parts that need no level, in stand-in frames.
 public class PartsTests
 {
 	// Clears the level, then makes an object with the part.
